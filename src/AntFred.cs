@@ -1,0 +1,81 @@
+using UnityEngine;
+
+/// <summary>
+/// Same layout as AntCald, but the scrolled content is RetteMenu.sfondoFornoAumentata.
+/// </summary>
+public class AntFred : MonoBehaviour {
+
+	public GUIStyle[] img;
+	public Vector2 ScrollPosition;
+	private Touch tocco;
+	public float speed;
+
+	// Use this for initialization
+	void Start () {
+
+		ScrollPosition = Vector2.zero;
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+		Back ();
+		TouchScrolling ();
+
+	}
+
+	void OnGUI()
+	{
+		GUI.Label (Rette.header, string.Empty, img [0]);
+
+		if (GUI.Button (Rette.TastoMenu, string.Empty, img [1])) 
+		{
+			Application.LoadLevel (1);
+		}
+
+		GUI.Label (RetteMenu.sfondoForno, string.Empty, img [2]);
+
+		// GUI.BeginScrollView clamps the offset to the content size, so overshoot from
+		// TouchScrolling is trimmed here each frame.
+		ScrollPosition = GUI.BeginScrollView (RetteMenu.sfondoForno, ScrollPosition, RetteMenu.sfondoFornoAumentata, GUIStyle.none, GUIStyle.none);
+
+		GUI.Label (RetteMenu.sfondoFornoAumentata, string.Empty, img [3]);
+
+		GUI.EndScrollView ();
+
+
+	}
+	public void TouchScrolling()
+	{
+
+		if (Input.touchCount > 0) 
+		{
+
+			tocco = Input.touches [0];
+			if (tocco.phase == TouchPhase.Moved) 
+			{
+
+				// Only the first touch and only its Moved phase scroll, so a second finger is
+				// ignored.
+				ScrollPosition.y = ScrollPosition.y + tocco.deltaPosition.y * speed;
+
+			}
+
+		}
+
+
+	}
+	private void Back()
+	{
+
+
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+
+			Application.LoadLevel (1);
+
+		}
+
+	}
+
+}
