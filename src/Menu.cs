@@ -92,8 +92,7 @@ public class Menu : MonoBehaviour
 
 		if (GUI.Button (Rette.sponsorizz, string.Empty, Grafiche [5]))
 		{
-			// The same slot on Home loads scene 5; here it loads scene 3.
-			Application.LoadLevel (3);
+			Application.LoadLevel (5);
 		}
 
 		if (GUI.Button (Rette.gallery, string.Empty, Grafiche [6]))
