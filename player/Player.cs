@@ -49,7 +49,6 @@ public class Player {
 		Screen.width = width;
 		Screen.height = height;
 		Time.deltaTime = 1f / 30;
-		Application.levelToLoad = null;
 		Application.onOpenURL = url => output.WriteLine ("url " + url);
 		Application.onQuit = () => {
 			output.WriteLine ("quit");
