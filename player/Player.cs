@@ -40,7 +40,7 @@ public class Player {
 	public bool quit;
 	readonly TextWriter output;
 	List<MonoBehaviour> objects;
-	HashSet<MonoBehaviour> started;
+	bool started;
 	Dictionary<MonoBehaviour, int> depths;
 
 	public Player (TextWriter output, int width, int height)
@@ -61,7 +61,7 @@ public class Player {
 	{
 		scene = index;
 		objects = Layout.Append (Pages [index]).Select (type => Create (type, index)).ToList ();
-		started = new HashSet<MonoBehaviour> ();
+		started = false;
 		depths = objects.ToDictionary (o => o, o => 0);
 		GUI.drawn.Clear ();
 		output.WriteLine ($"scene {index} {Pages [index].Name}");
@@ -90,12 +90,13 @@ public class Player {
 	{
 		Input.touches = touches;
 		Input.keyDown = key;
-		foreach (MonoBehaviour o in objects.Where (started.Add).ToList ()) {
-			Call (o, "Start");
+		if (!started) {
+			objects.ForEach (o => Call (o, "Start"));
+			started = true;
 		}
 		objects.ForEach (o => Call (o, "Update"));
 		GUI.BeginFrame (click);
-		foreach (MonoBehaviour o in objects.OrderBy (o => depths [o]).ToList ()) {
+		foreach (MonoBehaviour o in objects.OrderBy (o => depths [o])) {
 			GUI.depth = 0;
 			Call (o, "OnGUI");
 			depths [o] = GUI.depth;

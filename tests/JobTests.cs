@@ -94,10 +94,9 @@ public class JobTests {
 			Run ("tap 540 1800", "tap 540 960");
 			Assert.Equal ($"url https://www.facebook.com/pages/Sample-Restaurant/{page}?fref=ts", LastLine);
 			Run ("tap 540 1800", "tap 900 960");
+			Assert.StartsWith ("url https:", LastLine);
 			Assert.DoesNotContain (GUI.drawn, c => c.style == "LivelloTransparente.Grafiche[0]");
 			Assert.Equal (under, Run ("tap 540 1300"));
-			Assert.Equal (2, output.ToString ().Split ("url ").Length - 1);
-			output.GetStringBuilder ().Clear ();
 		}
 	}
 

@@ -42,7 +42,7 @@ namespace UnityEngine
 		public static bool Button (Rect position, string text, GUIStyle style)
 		{
 			Rect shown = Draw ("Button", position, text, style);
-			if (click is Vector2 at && at.x >= shown.x && at.x < shown.x + shown.width && at.y >= shown.y && at.y < shown.y + shown.height) {
+			if (click is Vector2 at && Holds (shown, at)) {
 				click = null;
 				return true;
 			}
@@ -73,6 +73,11 @@ namespace UnityEngine
 				drawn.Add (new GUIControl (kind, onScreen, style?.name, text));
 			}
 			return shown;
+		}
+
+		static bool Holds (Rect r, Vector2 at)
+		{
+			return at.x >= r.x && at.x < r.x + r.width && at.y >= r.y && at.y < r.y + r.height;
 		}
 
 		static Rect Move (Rect r)
