@@ -8,8 +8,8 @@ using UnityEngine;
 
 /// <summary>
 /// Plays the engine's part: each scene holds the layout scripts and its page; Start runs once before the first
-/// Update, each frame every Update runs, then every OnGUI in the GUI.depth order that each set, and a scene asked
-/// for in the frame opens after it.
+/// Update, each frame every Update runs, then every OnGUI in the GUI.depth order that each set, once for a tap and
+/// once to repaint, and a scene asked for in the frame opens after it.
 /// </summary>
 public class Player {
 
@@ -95,15 +95,26 @@ public class Player {
 			started = true;
 		}
 		objects.ForEach (o => Call (o, "Update"));
+		if (click != null) {
+			Pass (click);
+		}
+		Pass (null);
+		if (Application.levelToLoad is int level) {
+			Application.levelToLoad = null;
+			Load (level);
+		}
+	}
+
+	/// <summary>
+	/// One OnGUI pass of every script, as Unity makes for each event of a frame: a tap's, then the repaint.
+	/// </summary>
+	void Pass (Vector2? click)
+	{
 		GUI.BeginFrame (click);
 		foreach (MonoBehaviour o in objects.OrderBy (o => depths [o])) {
 			GUI.depth = 0;
 			Call (o, "OnGUI");
 			depths [o] = GUI.depth;
-		}
-		if (Application.levelToLoad is int level) {
-			Application.levelToLoad = null;
-			Load (level);
 		}
 	}
 

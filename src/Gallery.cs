@@ -38,8 +38,8 @@ public class Gallery : MonoBehaviour {
 	}
 	void OnGUI()
 	{
-			// Indexing happens before FotoGallery wraps it in the next Update, so the wrap must
-			// run before a redraw.
+			// The buttons wrap indice themselves, since another OnGUI pass of the same frame
+			// indexes with it before the next Update.
 			GUI.Label (new Rect (0, 0, Screen.width, Screen.height), string.Empty, Foto [indice]);
 
 		// Controls are drawn only while the timer runs; once it reaches 0 the photo is full
@@ -48,12 +48,12 @@ public class Gallery : MonoBehaviour {
 
 			if (GUI.Button (new Rect (0, 0, Screen.width, Screen.height * 20 / 100), "-", IMG [1])) {
 
-				indice = indice - 1;
+				indice = indice > 0 ? indice - 1 : NumeroDifotoMeno1;
 
 			}
 			if (GUI.Button (new Rect (0, Screen.height * 80 / 100, Screen.width, Screen.height * 20 / 100), "+", IMG [2])) {
 
-				indice = indice + 1;
+				indice = indice < NumeroDifotoMeno1 ? indice + 1 : 0;
 
 			}
 			if (GUI.Button (new Rect (Screen.width * 80 / 100, Screen.height * 20 / 100, Screen.width * 20 / 100, Screen.height * 60 / 100), "home", IMG [0])) {

@@ -164,11 +164,11 @@ public class JobTests {
 	{
 		string Photo () => GUI.drawn.Single (c => c.style.StartsWith ("Gallery.Foto")).style;
 		Open (4);
-		Run ("tap 540 1800", "wait 0.04");
+		Run ("tap 540 1800");
 		Assert.Equal ("Gallery.Foto[1]", Photo ());
-		Run ("tap 540 100", "tap 540 100", "wait 0.04");
+		Run ("tap 540 100", "tap 540 100");
 		Assert.Equal ("Gallery.Foto[3]", Photo ());
-		Run ("tap 540 1800", "wait 0.04");
+		Run ("tap 540 1800");
 		Assert.Equal ("Gallery.Foto[0]", Photo ());
 		Run ("wait 2.1");
 		Assert.DoesNotContain (GUI.drawn, c => c.kind == "Button");

@@ -1,5 +1,5 @@
-// Stand-in for Unity's engine: immediate-mode controls in screen pixels, y growing down from the top left. The frame's
-// tap goes to the first button whose clipped on-screen rect holds it, and what the frame drew is kept for the player.
+// Stand-in for Unity's engine: immediate-mode controls in screen pixels, y growing down from the top left. A pass's
+// tap goes to the first button whose clipped on-screen rect holds it, and what the pass drew is kept for the player.
 using System;
 using System.Collections.Generic;
 
@@ -18,7 +18,7 @@ namespace UnityEngine
 		static Vector2 shift;
 
 		/// <summary>
-		/// Starts a frame's drawing: forgets the last frame and takes the frame's tap, if any.
+		/// Starts an OnGUI pass: forgets the last pass and takes the pass's tap, if any.
 		/// </summary>
 		public static void BeginFrame (Vector2? tap)
 		{
