@@ -9,8 +9,8 @@ public class Home : MonoBehaviour {
 
 	public GUIStyle[] Grafiche;
 	public GUIStyle[] Slides;
-	GUIStyle my;
-	GUIStyle my2;
+	GUIStyle stileTasto1Plus;
+	GUIStyle stileTasto1;
 	public Vector2 scrollPosition;
 	public Vector2 scrollPositionTasto1;
 	public float Timer;
@@ -125,7 +125,7 @@ public class Home : MonoBehaviour {
  
 		//TASTO 1
 
-		if (GUI.Button(Rette.tasto1,string.Empty,my2)) 
+		if (GUI.Button(Rette.tasto1,string.Empty,stileTasto1)) 
 		{
 
 			Application.LoadLevel(1);
@@ -143,7 +143,7 @@ public class Home : MonoBehaviour {
 
 		);
 
-		GUI.Button (Rette.tasto1Plus,string.Empty,my);
+		GUI.Button (Rette.tasto1Plus,string.Empty,stileTasto1Plus);
 
 
 
@@ -268,11 +268,11 @@ public class Home : MonoBehaviour {
 		// CODICE BACKGROUND
 		if (scrollPositionTasto1.x == 0) 
 		{
-			my = Grafiche [9];
+			stileTasto1Plus = Grafiche [9];
 		}
 
 		//CODICE FOTO
-		my2 = Grafiche[7];
+		stileTasto1 = Grafiche[7];
 
 		if (Input.touchCount > 0) 
 		{
@@ -283,9 +283,9 @@ public class Home : MonoBehaviour {
 			if (tocco.position.y >= Screen.height / 8 * 3 && tocco.position.y <= Screen.height/8*4) 
 			{
 
-				my = Grafiche [8];
+				stileTasto1Plus = Grafiche [8];
 
-				my2 = Grafiche [14];
+				stileTasto1 = Grafiche [14];
 
 				if (tocco.phase == TouchPhase.Moved) 
 				{
@@ -306,7 +306,7 @@ public class Home : MonoBehaviour {
 			// 0.
 			if (scrollPositionTasto1.x >= 0.5f) {
 
-				my = Grafiche [8];
+				stileTasto1Plus = Grafiche [8];
 
 				scrollPositionTasto1.x = scrollPositionTasto1.x - (Time.deltaTime * velocitàback);
 
