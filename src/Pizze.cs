@@ -7,7 +7,7 @@ public class Pizze : MonoBehaviour {
 
 	public GUIStyle[] img;
 	public GUIStyle[] pizze;
-	private float azz;
+	private float altezzaImmagine;
 	public Vector2 ScrollPosition;
 	private Touch tocco;
 	public float speed;
@@ -27,7 +27,7 @@ public class Pizze : MonoBehaviour {
 		Back ();
 		// The page height is recomputed each frame so it follows screen changes; on a 1920 height,
 		// 1920/8*12 = 2880.
-		azz = Screen.height / 8 * 12;
+		altezzaImmagine = Screen.height / 8 * 12;
 
 		TouchScrolling ();
 
@@ -45,19 +45,19 @@ public class Pizze : MonoBehaviour {
 
 		GUI.Label (RetteMenu.sfondoForno, string.Empty, img [2]);
 
-		// RetteMenu.PaginePizzeTotale must be at least height/8 + 7 * azz tall, or the lower
-		// images cannot be reached.
+		// RetteMenu.PaginePizzeTotale must be at least height/8 + 7 * altezzaImmagine tall, or the
+		// lower images cannot be reached.
 		ScrollPosition = GUI.BeginScrollView (RetteMenu.Pagina1, ScrollPosition, RetteMenu.PaginePizzeTotale, GUIStyle.none, GUIStyle.none);
 
-		// Each image is one page tall, starting at height/8 and stepping by azz, so pizze needs
-		// seven styles.
+		// Each image is one page tall, starting at height/8 and stepping by altezzaImmagine, so pizze
+		// needs seven styles.
 		GUI.Label (new Rect (0, Screen.height / 8, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [0]);
-		GUI.Label (new Rect (0, Screen.height / 8 + azz, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [1]);
-		GUI.Label (new Rect (0, Screen.height / 8 + azz*2, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [2]);
-		GUI.Label (new Rect (0, Screen.height / 8 + azz*3, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [3]);
-		GUI.Label (new Rect (0, Screen.height / 8 + azz*4, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [4]);
-		GUI.Label (new Rect (0, Screen.height / 8 + azz*5, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [5]);
-		GUI.Label (new Rect (0, Screen.height / 8 + azz*6, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [6]);
+		GUI.Label (new Rect (0, Screen.height / 8 + altezzaImmagine, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [1]);
+		GUI.Label (new Rect (0, Screen.height / 8 + altezzaImmagine*2, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [2]);
+		GUI.Label (new Rect (0, Screen.height / 8 + altezzaImmagine*3, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [3]);
+		GUI.Label (new Rect (0, Screen.height / 8 + altezzaImmagine*4, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [4]);
+		GUI.Label (new Rect (0, Screen.height / 8 + altezzaImmagine*5, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [5]);
+		GUI.Label (new Rect (0, Screen.height / 8 + altezzaImmagine*6, Screen.width, Screen.height / 8 * 12), string.Empty, pizze [6]);
 
 		GUI.EndScrollView ();
 

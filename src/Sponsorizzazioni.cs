@@ -9,8 +9,8 @@ public GUIStyle[] birre;
 
 public Vector2 ScrollPosition;
 
-private float azz;
-private float azzPiccolo;
+private float altezzaImmagine;
+private float altezzaImmaginePiccola;
 
 private Touch tocco;
 
@@ -27,10 +27,10 @@ void Start () {
 
 	void Update () {
 		Back ();
-		// Integer division before the cast, so on a 1000-high screen azz is 1125 and azzPiccolo
-		// 875.
-		azz = Screen.height / 8 * 9;
-		azzPiccolo = Screen.height / 8 * 7;
+		// Integer division before the cast, so on a 1000-high screen altezzaImmagine is 1125 and
+		// altezzaImmaginePiccola 875.
+		altezzaImmagine = Screen.height / 8 * 9;
+		altezzaImmaginePiccola = Screen.height / 8 * 7;
 
 		TouchScrolling();
 	}
@@ -49,10 +49,10 @@ void Start () {
 		// Hidden scroll bars; scrolling comes only from touch. Offsets start at Screen.height/8
 		// inside the content.
 		ScrollPosition = GUI.BeginScrollView(RetteMenu.sfondoForno, ScrollPosition, RetteMenu.BirreTotale, GUIStyle.none, GUIStyle.none);
-			GUI.Label(new Rect(0, Screen.height/8, Screen.width, azz), "", birre[0]);
-			GUI.Label(new Rect(0, Screen.height/8+azz, Screen.width, azz), "", birre[1]);
-			GUI.Label(new Rect(0, Screen.height/8+azz*2, Screen.width, azz), "", birre[2]);
-			GUI.Label(new Rect(0, Screen.height/8+azz*3, Screen.width, azzPiccolo), "", birre[3]);
+			GUI.Label(new Rect(0, Screen.height/8, Screen.width, altezzaImmagine), "", birre[0]);
+			GUI.Label(new Rect(0, Screen.height/8+altezzaImmagine, Screen.width, altezzaImmagine), "", birre[1]);
+			GUI.Label(new Rect(0, Screen.height/8+altezzaImmagine*2, Screen.width, altezzaImmagine), "", birre[2]);
+			GUI.Label(new Rect(0, Screen.height/8+altezzaImmagine*3, Screen.width, altezzaImmaginePiccola), "", birre[3]);
 
 		GUI.EndScrollView();
 
